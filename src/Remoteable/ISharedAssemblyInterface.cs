@@ -1,0 +1,5 @@
+namespace Remoteable {
+    public interface ISharedAssemblyInterface {
+        string Message (string message);
+    }
+}

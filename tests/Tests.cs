@@ -1,0 +1,30 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using Remoteable;
+
+class Tests {
+    static int passed, failed;
+
+    static void Check (string name, bool ok) {
+        if (ok) {
+            passed++;
+        } else {
+            failed++;
+            Console.WriteLine ("FAIL: " + name);
+        }
+    }
+
+    static int Main () {
+        Process server = Process.Start (new ProcessStartInfo ("mono", "bin/IPCChannelRemoting.exe") { UseShellExecute = false, RedirectStandardOutput = true });
+        Thread.Sleep (2000);
+        var remote = (ISharedAssemblyInterface) Activator.GetObject (typeof (ISharedAssemblyInterface), "ipc://IPCChannelRemoting/MyRemoteObject");
+        Check ("Message", remote.Message ("hello") == "OK");
+        if (!server.HasExited) {
+            server.Kill ();
+        }
+        Check ("printed", server.StandardOutput.ReadToEnd ().StartsWith ("hello\n"));
+        Console.WriteLine (passed + " passed, " + failed + " failed");
+        return failed;
+    }
+}

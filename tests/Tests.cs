@@ -20,10 +20,11 @@ class Tests {
         Thread.Sleep (2000);
         var remote = (ISharedAssemblyInterface) Activator.GetObject (typeof (ISharedAssemblyInterface), "ipc://IPCChannelRemoting/MyRemoteObject");
         Check ("Message", remote.Message ("hello") == "OK");
+        Check ("EXIT", remote.Message ("EXIT") == "OK" && server.WaitForExit (5000) && server.ExitCode == 0);
         if (!server.HasExited) {
             server.Kill ();
         }
-        Check ("printed", server.StandardOutput.ReadToEnd ().StartsWith ("hello\n"));
+        Check ("printed", server.StandardOutput.ReadToEnd ().StartsWith ("hello\nEXIT\n"));
         Console.WriteLine (passed + " passed, " + failed + " failed");
         return failed;
     }

@@ -6,9 +6,12 @@ using System.Threading;
 namespace IPCChannelRemoting {
     public class Program {
         public static void Main () {
+            ManualResetEvent exit = new ManualResetEvent (false);
+            MyRemoteObject.Exit += delegate { exit.Set (); };
             ChannelServices.RegisterChannel (new IpcChannel ("IPCChannelRemoting"), false);
             RemotingConfiguration.RegisterWellKnownServiceType (typeof (MyRemoteObject), "MyRemoteObject", WellKnownObjectMode.Singleton);
-            Thread.Sleep (Timeout.Infinite);
+            exit.WaitOne ();
+            Thread.Sleep (500);
         }
     }
 }

@@ -22,7 +22,7 @@ class Tests {
         Check ("Message", remote.Message ("hello") == "OK");
         Process sleeper = Process.Start ("sleep", "60");
         Check ("STOP", remote.Message ("STOP:" + sleeper.Id) == "OK" && sleeper.WaitForExit (5000));
-        Check ("bad STOP", remote.Message ("STOP:abc") == "OK" && remote.Message ("STOP:99999999") == "OK");
+        Check ("bad STOP", remote.Message ("STOP:abc") != "OK" && remote.Message ("STOP:99999999") != "OK");
         Check ("EXIT", remote.Message ("EXIT") == "OK" && server.WaitForExit (5000) && server.ExitCode == 0);
         if (!server.HasExited) {
             server.Kill ();

@@ -23,12 +23,13 @@ namespace IPCChannelRemoting {
                     if (message.IndexOf ("STOP:") != -1) {
                         int ProcessID;
                         try {
-                            ProcessID = int.Parse (message.Substring (5, message.Length - 5));
+                            ProcessID = int.Parse (message.Substring (message.IndexOf ("STOP:") + 5));
                             if (STOP != null) {
                                 STOP (ProcessID, new EventArgs ());
                             }
                         }
-                        catch {
+                        catch (Exception e) {
+                            return e.Message;
                         }
                     }
                 }
